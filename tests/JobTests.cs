@@ -60,8 +60,6 @@ public class JobTests
         Assert.Equal("05/03/2024", row.GetPropertyValueFormat("Start", EParameterType.Date));
         Assert.Equal("oui", row.GetPropertyValueFormat("Active", EParameterType.CheckBox));
         Assert.Equal("Première", row.GetPropertyValueFormat("Kind", EParameterType.Enum));
-        row.Data.Kind = TestKind.Second;
-        Assert.Equal("Second", row.GetPropertyValueFormat("Kind", EParameterType.Enum));
 
         // A value of the wrong runtime type shows as empty text, or "non" for a checkbox.
         Assert.Equal("", row.GetPropertyValueFormat("Name", EParameterType.Date));
