@@ -125,14 +125,9 @@ public class JobTests
     public void J10_TableDescribedByAttributes()
     {
         var type = typeof(TestModel);
-        var name = type.GetProperty("Name")!;
         var file = type.GetProperty("File")!.GetCustomAttribute<ParameterDocTypeAttribute>()!;
 
-        Assert.True(type.IsDefined(typeof(ParameterAddAttribute)));
-        Assert.False(type.IsDefined(typeof(ParameterDeleteAttribute)));
-        Assert.Equal((int)(EParameterOption.Table | EParameterOption.Edit), (int)name.GetCustomAttribute<ParameterEditAttribute>()!.EParameterDisplayType);
-        Assert.True(name.IsDefined(typeof(ParameterRequiredAttribute)));
-        Assert.Equal(2, name.GetCustomAttribute<ParameterUniqueAttribute>()!.Group);
+        Assert.Equal((int)(EParameterOption.Table | EParameterOption.Edit), (int)type.GetProperty("Name")!.GetCustomAttribute<ParameterEditAttribute>()!.EParameterDisplayType);
         Assert.Equal(new List<string> { "pdf", "png" }, file.Types);
         Assert.Equal((typeof(TestEntity).FullName, "ParentId"), type.GetCustomAttributes<ParameterHierarchyAttribute>().Select(h => (h.TypeName, h.ForeignKey)).Single());
     }

@@ -18,21 +18,16 @@ public class TestEntity : IEntity
 public enum TestKind
 {
     [Description("Première")] First,
-    Second,
 }
 
-[ParameterAdd]
 [ParameterHierarchy(typeof(TestEntity), "ParentId")]
 public class TestModel : AbstractParametrable<TestEntity>, ISelectMapper<TestEntity, TestModel>
 {
     public override string? Id { get; set; }
 
     [ParameterEdit(EParameterType.Text, "Nom")]
-    [ParameterRequired]
-    [ParameterUnique(2)]
     public string? Name { get; set; }
 
-    [ParameterEdit(EParameterType.Document, "Fichier", EParameterDisplayType.EditOnly)]
     [ParameterDocType("pdf", "png")]
     public string? File { get; set; }
 
