@@ -16,20 +16,20 @@ using Newtonsoft.Json;
 var colors = new List<ColorEntity> { new() { Id = "1" }, new() { Id = "2" }, new() { Id = "3" } };
 var model = new ColorModel();
 var criteria = model.GetSpecification().Criteria!.Compile();
-Console.WriteLine("J1 Id null: " + string.Join(", ", colors.Where(criteria).Select(c => c.Id)));
+Console.WriteLine("Filtre, Id nul : " + string.Join(", ", colors.Where(criteria).Select(c => c.Id)));
 model.Id = "2";
-Console.WriteLine("J1 Id 2: " + string.Join(", ", colors.Where(criteria).Select(c => c.Id)));
+Console.WriteLine("Filtre, Id 2 : " + string.Join(", ", colors.Where(criteria).Select(c => c.Id)));
 
 foreach (var service in new[] { model.GetReadServiceType(), model.GetUpdateServiceType(), model.GetCreateServiceType(), model.GetDeleteServiceType() })
-    Console.WriteLine("J2 " + service);
+    Console.WriteLine("Service : " + service);
 var data = new ParameterData { TypeFullName = typeof(ColorModel).FullName!, AssemblyName = typeof(ColorModel).Assembly.FullName! };
-Console.WriteLine("J3 " + ReflexionHelper.GetTypeFromString(data.TypeFullName, data.AssemblyName));
+Console.WriteLine("Type : " + ReflexionHelper.GetTypeFromString(data.TypeFullName, data.AssemblyName));
 
 var row = new ParameterEntityData<ColorModel> { Data = new ColorModel { Id = "1", Name = "Rouge", Since = new DateTime(2024, 3, 5), Active = true, Tone = Tone.Warm } };
 var edited = typeof(ColorModel).GetProperties().Select(p => (Property: p, Edit: p.GetCustomAttribute<ParameterEditAttribute>()!)).Where(e => e.Edit != null).ToList();
 foreach (var (property, edit) in edited)
-    Console.WriteLine($"J4 {edit.DisplayName}: {row.GetPropertyValueFormat(property.Name, edit.EParameterType)}");
-Console.WriteLine("J5 " + ParametersFormData<ColorModel>.Build(row).SerializedObject);
+    Console.WriteLine($"Ligne, {edit.DisplayName}: {row.GetPropertyValueFormat(property.Name, edit.EParameterType)}");
+Console.WriteLine("Formulaire : " + ParametersFormData<ColorModel>.Build(row).SerializedObject);
 
 var header = new ParameterHeaderData
 {
@@ -37,15 +37,15 @@ var header = new ParameterHeaderData
     Deletable = typeof(ColorModel).IsDefined(typeof(ParameterDeleteAttribute)),
     EntityHeaders = edited.Select(e => new ParameterHeaderData.ParameterHeaderColumn { Name = e.Edit.DisplayName ?? "", PropertyName = e.Property.Name, EParameterType = e.Edit.EParameterType, EParameterDisplayType = e.Edit.EParameterDisplayType, IsRequired = e.Property.IsDefined(typeof(ParameterRequiredAttribute)) }).ToList(),
 };
-Console.WriteLine($"J10 Addable {header.Addable}, Deletable {header.Deletable}");
+Console.WriteLine($"En-tête : Addable {header.Addable}, Deletable {header.Deletable}");
 foreach (var column in header.EntityHeaders)
-    Console.WriteLine($"J10 {column.PropertyName} '{column.Name}' {column.EParameterType} {column.EParameterDisplayType} requis {column.IsRequired}");
+    Console.WriteLine($"Colonne {column.PropertyName} '{column.Name}' {column.EParameterType} {column.EParameterDisplayType} requis {column.IsRequired}");
 
 var error = new ParametrableDatabaseException(new TimeoutException("Délai dépassé"));
 var front = new ParametrableFrontException(JsonConvert.DeserializeObject<ParametrableExceptionHandler>(error.GetSerializedHandler())!);
-Console.WriteLine($"J7 {front.ExceptionHandler.Type}: {front.ExceptionHandler.Message} / {front.ExceptionHandler.InnerExceptionHandler.Type}: {front.ExceptionHandler.InnerExceptionHandler.Message}");
+Console.WriteLine($"Erreur : {front.ExceptionHandler.Type}: {front.ExceptionHandler.Message} / {front.ExceptionHandler.InnerExceptionHandler.Type}: {front.ExceptionHandler.InnerExceptionHandler.Message}");
 
-Console.WriteLine("J8 " + new Uri("http://localhost:5000/api/").Combine(new Dictionary<string, string> { ["id"] = "2" }, "parametres", "read"));
+Console.WriteLine("Adresse : " + new Uri("http://localhost:5000/api/").Combine(new Dictionary<string, string> { ["id"] = "2" }, "parametres", "read"));
 
 /// <summary>
 /// A stored colour.

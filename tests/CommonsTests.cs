@@ -12,10 +12,10 @@ using Xunit;
 
 namespace com.evrivo.lib.parametrages.Commons.Tests;
 
-public class JobTests
+public class CommonsTests
 {
     [Fact]
-    public void J1_SpecificationFiltersById_ReadWhenTheQueryRuns()
+    public void SpecificationFiltersById_ReadWhenTheQueryRuns()
     {
         var entities = new[] { new TestEntity { Id = "a" }, new TestEntity { Id = "b" } };
         var model = new TestModel();
@@ -27,7 +27,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J2_ServiceTypesAreClosedOnModelAndEntity()
+    public void ServiceTypesAreClosedOnModelAndEntity()
     {
         var model = new TestModel();
 
@@ -38,7 +38,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J3_TypeResolvedFromItsNames_UnknownNameThrows()
+    public void TypeResolvedFromItsNames_UnknownNameThrows()
     {
         var data = new ParameterData { TypeFullName = typeof(TestModel).FullName!, AssemblyName = typeof(TestModel).Assembly.FullName! };
 
@@ -47,7 +47,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J4_RowValuesReadWrittenAndFormatted()
+    public void RowValuesReadWrittenAndFormatted()
     {
         var row = new ParameterEntityData<TestModel>();
         row.SetPropertyValue("Name", "Alpha");
@@ -70,7 +70,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J5_FormCarriesModelJsonWithoutEntity()
+    public void FormCarriesModelJsonWithoutEntity()
     {
         var row = new ParameterEntityData<TestModel> { Data = new TestModel { Id = "7", Name = "Alpha" } };
 
@@ -81,7 +81,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J6_CloneIsACopy()
+    public void CloneIsACopy()
     {
         var model = new TestModel { Id = "7", Start = new DateTime(2024, 3, 5) };
 
@@ -92,7 +92,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J7_HandlerChainCrossesTheBoundary()
+    public void HandlerChainCrossesTheBoundary()
     {
         var exception = new ParametrableDatabaseException(new InvalidOperationException("a", new Exception("b")));
 
@@ -106,7 +106,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J8_AddressCombinedWithAndWithoutQuery()
+    public void AddressCombinedWithAndWithoutQuery()
     {
         var root = new Uri("http://localhost:5000/api/");
 
@@ -115,14 +115,14 @@ public class JobTests
     }
 
     [Fact]
-    public void J9_CrudOutcome()
+    public void CrudOutcome()
     {
         Assert.Equal((true, null), (CRUDResult.Success().Succeed, CRUDResult.Success().ErrorDetails));
         Assert.Equal((false, "échec"), (CRUDResult.Error("échec").Succeed, CRUDResult.Error("échec").ErrorDetails));
     }
 
     [Fact]
-    public void J10_TableDescribedByAttributes()
+    public void TableDescribedByAttributes()
     {
         var type = typeof(TestModel);
         var file = type.GetProperty("File")!.GetCustomAttribute<ParameterDocTypeAttribute>()!;
